@@ -122,7 +122,7 @@ public class MenuController : MonoBehaviour {
 
 		if(PlayerPrefs.GetFloat("L10") == 10)
 		{
-			unlocking9.SetActive (false);
+			unlcoking10.SetActive (false);
 		}
 
 		// L11 to L13 are written by the video unlocks. Copying them into the unlockwatch fields is
