@@ -84,7 +84,7 @@ public static class Host
                 Console.WriteLine("no object " + w[1]);
                 return;
             }
-            if (!target.activeInHierarchy)
+            if (!target.activeInHierarchy && w[0] != "leave")
             {
                 Console.WriteLine(w[1] + " is inactive");
                 return;
