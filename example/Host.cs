@@ -51,16 +51,16 @@ public static class Host
             Console.WriteLine("usage: click <object> <method> | enter <object> <tag> | leave <object> | hit <object> <tag> | axis <name> <value> | key <KeyCode> | wait <seconds> | show <name>");
             return;
         }
-        before = State();
-        GameObject target = Engine.objects.Find(o => o.name == w[1]);
-        float number;
-        KeyCode key;
         if (w[0] == "show")
         {
             Show(w[1]);
             return;
         }
-        else if (w[0] == "axis" && float.TryParse(w[2], NumberStyles.Float, CultureInfo.InvariantCulture, out number))
+        before = State();
+        GameObject target = Engine.objects.Find(o => o.name == w[1]);
+        float number;
+        KeyCode key;
+        if (w[0] == "axis" && float.TryParse(w[2], NumberStyles.Float, CultureInfo.InvariantCulture, out number))
         {
             CrossPlatformInputManager.SetAxis(w[1], number);
             return;

@@ -22,6 +22,7 @@ public class JobTests : Play
         Do("wait 3");
         Assert.False(On("loading1"));
         Assert.True(Said("ad: AdMob interstitial requested"));
+        Assert.Equal("T_L, T_R", Banners());
         Assert.True(Obj("gameplaymusic").GetComponent<AudioSource>().isPlaying);
     }
 
