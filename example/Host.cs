@@ -13,6 +13,7 @@ public static class Host
 {
     public const float frameLength = 1f / 64f;
     static Dictionary<string, string> before = new Dictionary<string, string>();
+    static bool loaded;
 
     public static void Main(string[] args)
     {
@@ -32,9 +33,13 @@ public static class Host
     public static void Open(string scene)
     {
         Scenes.Install();
-        Engine.sceneLoaded = name => before = State();
+        Engine.sceneLoaded = name =>
+        {
+            before = State();
+            loaded = true;
+        };
         Engine.Open(scene);
-        Engine.Frame(frameLength);
+        Frames(1);
         PrintChanges();
     }
 
@@ -67,15 +72,12 @@ public static class Host
         }
         else if (w[0] == "wait" && float.TryParse(w[1], NumberStyles.Float, CultureInfo.InvariantCulture, out number))
         {
-            for (int i = (int)Math.Round(number / frameLength); i > 0; i--)
-            {
-                Engine.Frame(frameLength);
-            }
+            Frames((int)Math.Round(number / frameLength));
         }
         else if (w[0] == "key" && Enum.TryParse(w[1], out key))
         {
             Engine.keyUp = key;
-            Engine.Frame(frameLength);
+            Frames(1);
         }
         else if (w[0] == "click" || w[0] == "enter" || w[0] == "leave" || w[0] == "hit")
         {
@@ -115,7 +117,7 @@ public static class Host
             {
                 Engine.Leave(target);
             }
-            Engine.Frame(frameLength);
+            Frames(1);
         }
         else
         {
@@ -123,6 +125,17 @@ public static class Host
             return;
         }
         PrintChanges();
+    }
+
+    // Runs frames; a scene loaded at the end of the last one gets its first frame too, so that a
+    // player sees it before the next tap, as on a device.
+    static void Frames(int count)
+    {
+        for (int i = 0; i < count || loaded; i++)
+        {
+            loaded = false;
+            Engine.Frame(frameLength);
+        }
     }
 
     static void PrintChanges()
