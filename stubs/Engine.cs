@@ -28,7 +28,7 @@ namespace UnityEngine
         static string pendingScene;
         static readonly List<Coroutine> coroutines = new List<Coroutine>();
         static readonly List<Tuple<MonoBehaviour, string, double>> invokes = new List<Tuple<MonoBehaviour, string, double>>();
-        static readonly List<Tuple<Object, double>> destroys = new List<Tuple<Object, double>>();
+        static readonly List<Tuple<GameObject, double>> destroys = new List<Tuple<GameObject, double>>();
         static readonly List<Tuple<GameObject, Collider>> contacts = new List<Tuple<GameObject, Collider>>();
 
         public static void Report(string line)
@@ -166,7 +166,16 @@ namespace UnityEngine
         // Runs a coroutine to its next yield; WaitForSeconds counts scaled time, anything else a frame.
         static void Step(Coroutine c)
         {
-            if (!c.routine.MoveNext())
+            bool more = false;
+            try
+            {
+                more = c.routine.MoveNext();
+            }
+            catch (Exception e)
+            {
+                Report("exception in " + c.owner.GetType().Name + " coroutine: " + e.GetType().Name + ": " + e.Message);
+            }
+            if (!more)
             {
                 coroutines.Remove(c);
                 return;
@@ -181,23 +190,17 @@ namespace UnityEngine
             invokes.Add(Tuple.Create(owner, method, now + time));
         }
 
+        // The scripts destroy only GameObjects.
         internal static void Destroy(Object obj, float t)
         {
-            if (obj != null)
+            if (obj is GameObject)
             {
-                destroys.Add(Tuple.Create(obj, now + t));
+                destroys.Add(Tuple.Create((GameObject)obj, now + t));
             }
         }
 
-        static void Remove(Object obj)
+        static void Remove(GameObject go)
         {
-            GameObject go = obj as GameObject;
-            if (go == null)
-            {
-                Component c = (Component)obj;
-                c.gameObject.components.Remove(c);
-                return;
-            }
             for (int i = go.transform.childCount - 1; i >= 0; i--)
             {
                 Remove(go.transform.GetChild(i).gameObject);
@@ -216,7 +219,6 @@ namespace UnityEngine
             frame++;
             Time.deltaTime = seconds * Time.timeScale;
             now += Time.deltaTime;
-            Time.time = (float)now;
             contacts.RemoveAll(c => !c.Item1.activeInHierarchy || !c.Item2.gameObject.activeInHierarchy);
             if (Time.timeScale > 0)
             {
@@ -260,7 +262,7 @@ namespace UnityEngine
                     Call(i.Item1, i.Item2, null, false);
                 }
             }
-            foreach (Tuple<Object, double> d in destroys.ToList())
+            foreach (Tuple<GameObject, double> d in destroys.ToList())
             {
                 if (d.Item2 <= now && destroys.Remove(d))
                 {

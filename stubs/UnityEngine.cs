@@ -515,7 +515,6 @@ namespace UnityEngine
     {
         public static float timeScale = 1;
         public static float deltaTime;
-        public static float time;
         public static float fixedDeltaTime = 0.02f;
     }
 
