@@ -11,13 +11,13 @@ using UnityStandardAssets.CrossPlatformInput;
 
 public static class Host
 {
-    public const float frameLength = 1f / 64f;
+    const float frameLength = 1f / 64f;
     static Dictionary<string, string> before = new Dictionary<string, string>();
     static bool loaded;
 
     public static void Main(string[] args)
     {
-        Open(args.Length > 0 ? args[0] : "Menu");
+        Open(args.Length > 0 ? args[0] : null);
         string line;
         while ((line = Console.ReadLine()) != null)
         {
@@ -29,7 +29,7 @@ public static class Host
         }
     }
 
-    // Opens a scene and runs its first frame, so that Start has run.
+    // Opens a scene (build index 0 when none is named) and runs its first frame, so that Start has run.
     public static void Open(string scene)
     {
         Scenes.Install();
@@ -38,7 +38,7 @@ public static class Host
             before = State();
             loaded = true;
         };
-        Engine.Open(scene);
+        Engine.Open(scene ?? Engine.scenes[0]);
         Frames(1);
         PrintChanges();
     }
