@@ -302,7 +302,7 @@ apnazebra.SetActive(true);
 if (MenuController.truckselection==1){
 trucklion.SetActive(false);
 
- trucklionposition=truckzebra.transform.position;
+ trucklionposition=trucklion.transform.position;
 
 apnalion.transform.position=trucklionposition;
 }
@@ -310,7 +310,7 @@ apnalion.transform.position=trucklionposition;
 else if (MenuController.truckselection==2){
 trucklion_1_.SetActive(false);
 
- trucklionposition_1_=truckzebra_1_.transform.position;
+ trucklionposition_1_=trucklion_1_.transform.position;
 
 apnalion.transform.position=trucklionposition_1_;
 }
@@ -318,7 +318,7 @@ apnalion.transform.position=trucklionposition_1_;
 else if (MenuController.truckselection==3){
 trucklion_2_.SetActive(false);
 
- trucklionposition_2_=truckzebra_2_.transform.position;
+ trucklionposition_2_=trucklion_2_.transform.position;
 
 apnalion.transform.position=trucklionposition_2_;
 }

@@ -269,6 +269,8 @@ public class Truck_CPoint_False : MonoBehaviour
 			truckcamera_1_.SetActive(true);
 			truck_1_.GetComponent<Rigidbody>().isKinematic = false;
 			trailer_1_.GetComponent<Rigidbody>().isKinematic = false;
+			truck_1_.GetComponent<RCCCarControllerV2>().maxEngineSoundVolume = 1;
+			truckfox_1_.SetActive(true);
 		}
 		else if (MenuController.truckselection == 3)
 		{
@@ -276,6 +278,8 @@ public class Truck_CPoint_False : MonoBehaviour
 			truckcamera_2_.SetActive(true);
 			truck_2_.GetComponent<Rigidbody>().isKinematic = false;
 			trailer_2_.GetComponent<Rigidbody>().isKinematic = false;
+			truck_2_.GetComponent<RCCCarControllerV2>().maxEngineSoundVolume = 1;
+			truckfox_2_.SetActive(true);
 		}
 
 

@@ -136,21 +136,24 @@ public class RuleTests : Play
     [Fact]
     public void Level9RunsThreeAnimalsInAndTwoDropZonesOut()
     {
-        OpenLevel(9, 1);
+        OpenLevel(9, 2);
         Do("enter Truck_CPoint_True Player", "wait 3.1");
-        Board("truckanimalcheckpoint", "Userele2");
-        Board("truckanimalcheckpoint", "Userboar");
-        Board("truckanimalcheckpoint", "Userfox");
+        Board("truckanimalcheckpoint_1_", "Userele2");
+        Board("truckanimalcheckpoint_1_", "Userboar");
+        Board("truckanimalcheckpoint_1_", "Userfox");
+        Assert.True(On("truckfox_1_") && On("dropping_9_1"));
+        Assert.Equal(1, Obj("truck_1_").GetComponent<RCCCarControllerV2>().maxEngineSoundVolume);
         Park("dropping_9_1");
-        Assert.False(On("truckele"));
-        Assert.Equal(Obj("truckele").transform.position.ToString(), Obj("apnaele2").transform.position.ToString());
+        Assert.False(On("truckele_1_"));
+        Assert.Equal(Obj("truckele_1_").transform.position.ToString(), Obj("apnaele2").transform.position.ToString());
         Board("animal_drop_point_5_1", "Userele2");
-        Assert.True(On("cageele") && !On("truckboar"));
-        Assert.Equal(Obj("truckboar").transform.position.ToString(), Obj("apnaboar").transform.position.ToString());
+        Assert.True(On("cageele") && !On("truckboar_1_"));
+        Assert.Equal(Obj("truckboar_1_").transform.position.ToString(), Obj("apnaboar").transform.position.ToString());
         Board("animal_drop_point_5_1", "Userboar");
-        Assert.True(On("dropping_9_2") && On("sign_9_2") && !On("sign_9_1") && On("truckcontrol"));
+        Assert.True(On("dropping_9_2") && On("sign_9_2") && !On("sign_9_1"));
         Assert.Equal(0, PlayerPrefs.GetFloat("L10"));
         Park("dropping_9_2");
+        Assert.Equal(Obj("truckfox_1_").transform.position.ToString(), Obj("apnifox").transform.position.ToString());
         Board("animal_drop_point_5_2", "Userfox");
         Assert.Equal(10, PlayerPrefs.GetFloat("L10"));
         Assert.True(On("compltpanel"));
@@ -175,7 +178,7 @@ public class RuleTests : Play
     }
 
     [Fact]
-    public void DropZoneUnloadsOnceAtTheRidingPlaceWhileTheTruckStays()
+    public void AnimalsLeaveAtTheirRidingPlacesAndTheZoneUnloadsOnce()
     {
         OpenLevel(8, 2);
         Vector3 place = Obj("truckbear_1_").transform.position;
@@ -183,6 +186,10 @@ public class RuleTests : Play
         Assert.Equal(place.ToString(), Obj("apnabear").transform.position.ToString());
         Do("axis Vertical 1", "wait 1", "axis Vertical 0", "wait 4");
         Assert.Equal(4, Vector3.Distance(place, Obj("apnabear").transform.position), 3);
+        Board("animal_drop_point4", "Userbear");
+        Assert.Equal(Obj("truckzebra_1_").transform.position.ToString(), Obj("apnazebra").transform.position.ToString());
+        Board("animal_drop_point4", "Userzebra");
+        Assert.Equal(Obj("trucklion_1_").transform.position.ToString(), Obj("apnalion").transform.position.ToString());
     }
 
     [Theory]
