@@ -61,7 +61,6 @@ public static class Host
             Show(w[1]);
             return;
         }
-        before = State();
         GameObject target = Engine.objects.Find(o => o.name == w[1]);
         float number;
         KeyCode key;
