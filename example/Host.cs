@@ -1,6 +1,6 @@
-// The start: does the engine's part for the game's scripts. It opens a scene (build index 0, or the
-// one named as argument), then reads a player's commands from standard input, one a line, and
-// after each prints what changed. See the README for the commands.
+// The start: does the engine's part for the game's scripts. It opens a scene (the animal game's build
+// index 0, or the one named as argument), then reads a player's commands from standard input, one a
+// line, and after each prints what changed. See the README for the commands.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -29,10 +29,11 @@ public static class Host
         }
     }
 
-    // Opens a scene (build index 0 when none is named) and runs its first frame, so that Start has run.
+    // Opens a scene (the animal game's build index 0 when none is named) and runs its first frame, so
+    // that Start has run.
     public static void Open(string scene)
     {
-        Scenes.Install();
+        Scenes.Install(scene);
         Engine.sceneLoaded = name =>
         {
             before = State();

@@ -11,7 +11,8 @@ using UnityEngine.UI;
 public static class Scenes
 {
     // Where two scripts name one object differently, the second name points at the first; a _1_ or
-    // _2_ suffix carries over.
+    // _2_ suffix carries over, unless the name with its suffix is listed (one truckcontrol for all
+    // three trucks).
     static readonly Dictionary<string, string> alias = new Dictionary<string, string>
     {
         { "usercow", "apnicow" }, { "userele", "apnaele" }, { "userboar", "apnaboar" }, { "userlion", "apnalion" },
@@ -22,7 +23,8 @@ public static class Scenes
         { "joysktick", "joystick" }, { "truckanimalcheck", "truckanimalcheckpoint" }, { "truckele2", "truckele" },
         { "truckbea", "truckbear" }, { "player", "T1" }, { "player2", "T2" }, { "Player", "T1" },
         { "MainCam", "RccMainCamera" }, { "mainCam", "RccMainCamera" }, { "truckOut", "point_drop" },
-        { "controlsOff", "rccCanvas" }, { "levelSelectiion", "levelSelect" }
+        { "controlsOff", "rccCanvas" }, { "levelSelectiion", "levelSelect" },
+        { "truckcontrol_1_", "truckcontrol" }, { "truckcontrol_2_", "truckcontrol" }
     };
 
     // Objects the scripts switch on later open hidden.
@@ -32,9 +34,12 @@ public static class Scenes
     static readonly string[] cargo = { "cab", "jeep", "missile", "tank", "crates", "stonebags", "container", "ammo", "fire" };
     static Dictionary<string, GameObject> named;
 
-    public static void Install()
+    // Each game loads by its own build index, so each has its own build list: the one that holds the
+    // scene opened (the animal game's when none is named).
+    public static void Install(string scene)
     {
-        Engine.scenes = new[] { "Menu", "Gameplay", "Loading", "MainMen2", "mountain" };
+        string[] cargoGame = { "Loading", "MainMen2", "mountain" };
+        Engine.scenes = cargoGame.Contains(scene) ? cargoGame : new[] { "Menu", "Gameplay" };
         Engine.builder = Build;
     }
 
@@ -176,7 +181,11 @@ public static class Scenes
     {
         Match m = Regex.Match(name, "^(.*?)(_[12]_)?$");
         string first;
-        if (alias.TryGetValue(m.Groups[1].Value, out first))
+        if (alias.TryGetValue(name, out first))
+        {
+            name = first;
+        }
+        else if (alias.TryGetValue(m.Groups[1].Value, out first))
         {
             name = first + m.Groups[2].Value;
         }

@@ -1,5 +1,5 @@
 // Stand-in for the AdMob plugin (namespace admob). No ad network is here: banners are only kept by
-// name, and no interstitial is ready unless a test's own call sets interstitialReady.
+// name; loadInterstitial makes one placeholder interstitial ready, and showInterstitial uses it up.
 using System.Collections.Generic;
 using UnityEngine;
 
@@ -58,6 +58,7 @@ namespace admob
 
         public void loadInterstitial()
         {
+            interstitialReady = true;
             Engine.Report("ad: AdMob interstitial requested");
         }
 
@@ -69,6 +70,7 @@ namespace admob
         public void showInterstitial()
         {
             Engine.Report(interstitialReady ? "ad: AdMob interstitial shown" : "ad: AdMob interstitial not shown, none ready");
+            interstitialReady = false;
         }
     }
 }

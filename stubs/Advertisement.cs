@@ -1,5 +1,6 @@
-// Stand-in for the Unity Ads SDK (UnityEngine.Advertisements). No ad network is here: no ad is ever
-// ready unless a test's own call sets ready; Show reports what it would show.
+// Stand-in for the Unity Ads SDK (UnityEngine.Advertisements). No ad network is here: a placeholder
+// video is ready once Initialize has been called, and none before; it stays ready after Show, which
+// reports the video shown.
 namespace UnityEngine.Advertisements
 {
     public static class Advertisement
@@ -8,6 +9,7 @@ namespace UnityEngine.Advertisements
 
         public static void Initialize(string gameId)
         {
+            ready = true;
         }
 
         public static bool IsReady()

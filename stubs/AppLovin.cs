@@ -1,5 +1,5 @@
-// Stand-in for the AppLovin SDK. No ad network is here: no interstitial is preloaded unless a test's
-// own call sets preloaded; ShowInterstitial reports what it would show.
+// Stand-in for the AppLovin SDK. No ad network is here: PreloadInterstitial preloads one placeholder
+// interstitial, and ShowInterstitial reports it shown and uses it up.
 using UnityEngine;
 
 public static class AppLovin
@@ -16,6 +16,7 @@ public static class AppLovin
 
     public static void PreloadInterstitial()
     {
+        preloaded = true;
     }
 
     public static bool IsPreloadedInterstitialVideo()
@@ -26,5 +27,6 @@ public static class AppLovin
     public static void ShowInterstitial()
     {
         Engine.Report(preloaded ? "ad: AppLovin interstitial shown" : "ad: AppLovin interstitial not shown, none preloaded");
+        preloaded = false;
     }
 }

@@ -1,5 +1,5 @@
-// Stand-in for the Heyzap SDK (namespace Heyzap). No ad network is here: no interstitial is available
-// unless a test's own call sets available; Show reports what it would show.
+// Stand-in for the Heyzap SDK (namespace Heyzap). No ad network is here: Fetch makes one placeholder
+// interstitial available, and Show reports it shown and uses it up.
 using UnityEngine;
 
 namespace Heyzap
@@ -19,6 +19,7 @@ namespace Heyzap
 
         public static void Fetch()
         {
+            available = true;
         }
 
         public static bool IsAvailable()
@@ -29,6 +30,7 @@ namespace Heyzap
         public static void Show()
         {
             Engine.Report(available ? "ad: Heyzap interstitial shown" : "ad: Heyzap interstitial not shown, none available");
+            available = false;
         }
     }
 }

@@ -1,5 +1,5 @@
-// Stand-in for the StartApp SDK (namespace StartApp). No ad network is here: no ad is loaded unless a
-// test's own call sets adLoaded, so a back press is never taken by an exit ad.
+// Stand-in for the StartApp SDK (namespace StartApp). No ad network is here: loadAd loads one
+// placeholder ad; showAd, or a back press that shows it as the exit ad, uses it up.
 using UnityEngine;
 
 namespace StartApp
@@ -15,22 +15,26 @@ namespace StartApp
 
         public static void loadAd()
         {
+            adLoaded = true;
             Engine.Report("ad: StartApp ad requested");
         }
 
         public static void showAd()
         {
             Engine.Report(adLoaded ? "ad: StartApp ad shown" : "ad: StartApp ad not shown, none loaded");
+            adLoaded = false;
         }
 
         // True when an exit ad is shown for the back press.
         public static bool onBackPressed(string gameObjectName)
         {
-            if (adLoaded)
+            if (!adLoaded)
             {
-                Engine.Report("ad: StartApp exit ad shown");
+                return false;
             }
-            return adLoaded;
+            Engine.Report("ad: StartApp exit ad shown");
+            adLoaded = false;
+            return true;
         }
     }
 }

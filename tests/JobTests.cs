@@ -1,7 +1,5 @@
 using admob;
-using StartApp;
 using UnityEngine;
-using UnityEngine.Advertisements;
 using UnityEngine.UI;
 using Xunit;
 
@@ -43,15 +41,14 @@ public class JobTests : Play
     }
 
     [Fact]
-    public void Job03_VideoUnlockNeedsAReadyAd()
+    public void Job03_VideoUnlockWaitsForALevelToInitializeUnityAds()
     {
         Host.Open("Menu");
         Do("click MenuController unlockwatch1", "click MenuController unlockwatch3");
         Assert.Equal(0, PlayerPrefs.GetFloat("L11"));
         Assert.Equal(0, PlayerPrefs.GetFloat("L13"));
         Assert.DoesNotContain(Engine.reports, r => r.StartsWith("ad: Unity Ads"));
-        Advertisement.ready = true;
-        Do("click MenuController unlockwatch1");
+        Do("click MenuController Level1", "wait 4.1", "click GameController MainMenu", "click MenuController unlockwatch1");
         Assert.True(Said("ad: Unity Ads video shown"));
         Assert.Equal(11, PlayerPrefs.GetFloat("L11"));
         Assert.Equal(2, MenuController.truckselection);
@@ -107,7 +104,7 @@ public class JobTests : Play
         Do("click MenuController SoundOn", "click MenuController RateUs", "click MenuController Privacy", "click MenuController Back_Startapp");
         Assert.Equal(1, AudioListener.volume);
         Assert.Equal(2, Engine.reports.FindAll(r => r.StartsWith("open URL https://")).Count);
-        Assert.True(Said("ad: StartApp ad not shown, none loaded"));
+        Assert.True(Said("ad: StartApp ad shown"));
         Do("click MenuController LockingPop");
         Assert.True(On("lockimage"));
         Do("wait 0.15");
@@ -123,7 +120,7 @@ public class JobTests : Play
     public void Job07_LevelSetupPlacesTheChosenTruckWithItsLoad()
     {
         OpenLevel(4, 2);
-        Assert.True(On("truck_1_") && On("truckcamera_1_") && On("truckcontrol_1_") && On("level4") && On("truckele_1_"));
+        Assert.True(On("truck_1_") && On("truckcamera_1_") && On("truckcontrol") && On("level4") && On("truckele_1_"));
         Assert.False(On("truck") || On("apnaele") || On("trailercube_1_"));
         Assert.Equal("(550.00, 10.30, 595.00)", Obj("truck_1_").transform.position.ToString());
         Assert.True(Obj("truck_1_").GetComponent<RCCCarControllerV2>().runEngineAtAwake);
@@ -131,6 +128,9 @@ public class JobTests : Play
         Assert.False(Said("sound elephant plays"));
         Do("wait 0.2");
         Assert.True(Said("sound elephant plays"));
+        Do("enter Truck_Drop_Parking Player", "wait 3.1");
+        Assert.True(On("apnaele"));
+        Assert.False(On("truckcontrol"));
     }
 
     [Fact]
@@ -148,7 +148,7 @@ public class JobTests : Play
         Assert.Equal("(0.00, 0.00, 4.00)", Obj("apnicow").transform.position.ToString());
         Do("enter truckanimalcheckpoint UserCow");
         Assert.Equal(2, PlayerPrefs.GetFloat("L2"));
-        Assert.True(Said("ad: Heyzap interstitial not shown, none available"));
+        Assert.True(Said("ad: Unity Ads video shown"));
         Do("wait 2");
         Assert.True(On("compltpanel"));
         Assert.False(Obj("joystick").GetComponent<Image>().enabled);
@@ -187,7 +187,7 @@ public class JobTests : Play
         Engine.reports.Clear();
         GameController.complete = true;
         Do("wait 0.1");
-        Assert.Single(Engine.reports, r => r.StartsWith("ad: Heyzap"));
+        Assert.Single(Engine.reports, r => r.StartsWith("ad: "));
         Do("click GameController NextLevel");
         Assert.True(On("loadingscreen"));
         Assert.Equal(4, LevelController.levelcheck);
@@ -201,13 +201,13 @@ public class JobTests : Play
     }
 
     [Fact]
-    public void Job11_SplashLoadsBuildIndex1After7Seconds()
+    public void Job11_SplashLoadsTheMainMenuAfter7Seconds()
     {
         Host.Open("Loading");
         Do("wait 6.9");
         Assert.Equal("Loading", Engine.scene);
         Do("wait 0.2");
-        Assert.Equal("Gameplay", Engine.scene);
+        Assert.Equal("MainMen2", Engine.scene);
     }
 
     [Fact]
@@ -297,13 +297,13 @@ public class JobTests : Play
         Assert.Equal("MainMen2", Engine.scene);
         Host.Open("mountain");
         Do("click GUIController OnRestart");
-        Assert.Equal("Gameplay", Engine.scene);
+        Assert.Equal("MainMen2", Engine.scene);
         Host.Open("mountain");
         Do("click GUIController OnMainMenu");
-        Assert.Equal("Menu", Engine.scene);
+        Assert.Equal("Loading", Engine.scene);
         Host.Open("mountain");
         Do("click BackHomeAfterLevelComplete onClick");
-        Assert.Equal("Menu", Engine.scene);
+        Assert.Equal("Loading", Engine.scene);
         Host.Open("mountain");
         Do("click backToMenuFromGame onPress");
         Assert.Equal("MainMen2", Engine.scene);
@@ -338,13 +338,12 @@ public class JobTests : Play
     }
 
     [Fact]
-    public void Job18_BackQuitsUnlessTheAdTakesIt()
+    public void Job18_BackShowsTheLoadedExitAdThenQuits()
     {
         Host.Open("Menu");
-        StartAppWrapper.adLoaded = true;
         Do("key Escape");
+        Assert.True(Said("ad: StartApp exit ad shown"));
         Assert.False(Said("quit"));
-        StartAppWrapper.adLoaded = false;
         Do("key Escape");
         Assert.True(Said("quit"));
         Engine.reports.Clear();

@@ -9,7 +9,7 @@ using Xunit;
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
 // Each test plays through the start (Host) on the scenes it builds, from a new install: no saved
-// progress, no ad ready, the statics as a fresh run has them.
+// progress, no ad asked for yet, the statics as a fresh run has them.
 public abstract class Play
 {
     protected Play()

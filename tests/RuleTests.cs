@@ -52,7 +52,7 @@ public class RuleTests : Play
         {
             Assert.Equal(n == truck, On("truck" + Set(n)));
         }
-        Assert.True(On("truckcamera" + set) && On("truckcontrol" + set));
+        Assert.True(On("truckcamera" + set) && On("truckcontrol"));
         Assert.Equal(level == 1, On("trailercube" + set));
         for (int n = 1; n <= 10; n++)
         {
@@ -150,7 +150,7 @@ public class RuleTests : Play
         Assert.True(On("cageele") && !On("truckboar_1_"));
         Assert.Equal(Obj("truckboar_1_").transform.position.ToString(), Obj("apnaboar").transform.position.ToString());
         Board("animal_drop_point_5_1", "Userboar");
-        Assert.True(On("dropping_9_2") && On("sign_9_2") && !On("sign_9_1"));
+        Assert.True(On("dropping_9_2") && On("sign_9_2") && !On("sign_9_1") && On("truckcontrol"));
         Assert.Equal(0, PlayerPrefs.GetFloat("L10"));
         Park("dropping_9_2");
         Assert.Equal(Obj("truckfox_1_").transform.position.ToString(), Obj("apnifox").transform.position.ToString());
