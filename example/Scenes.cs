@@ -117,6 +117,7 @@ public static class Scenes
             Get("RccMainCamera").AddComponent<RCCCarCamera>();
             Get("greenBox").AddComponent<MeshRenderer>();
             Get("finish_zone").AddComponent<MeshRenderer>();
+            Get("troop").AddComponent<MeshRenderer>();
             Get("openUp").AddComponent<Animation>();
             Get("soldiers").AddComponent<Animation>();
             Script<LevelManager>("LevelManager");

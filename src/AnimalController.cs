@@ -17,9 +17,10 @@ public class AnimalController : MonoBehaviour {
         transform.Rotate(0, UnityStandardAssets.CrossPlatformInput.CrossPlatformInputManager.GetAxis("Horizontal") * 70 * Time.deltaTime, 0);
         
         
-            // eulerAngles are reported in 0 to 360, so a small backward tilt of 5 degrees reads as
-            // 355 and also triggers the reset. The reset zeroes x and z and keeps the heading.
-            if (transform.eulerAngles.x > 90 || transform.eulerAngles.x < -90)
+            // eulerAngles are reported in 0 to 360, so a tilt past 90 degrees either way reads
+            // between 90 and 270; a small backward tilt of 5 degrees reads as 355 and is kept. The
+            // reset zeroes x and z and keeps the heading.
+            if (transform.eulerAngles.x > 90 && transform.eulerAngles.x < 270)
             {
                 stoprepeat = 0;
                 if (stoprepeat == 0)
@@ -28,7 +29,7 @@ public class AnimalController : MonoBehaviour {
                     stoprepeat = 1;
                 }
             }
-            if (transform.eulerAngles.z > 90 || transform.eulerAngles.z < -90)
+            if (transform.eulerAngles.z > 90 && transform.eulerAngles.z < 270)
             {
                 stoprepeat = 0;
                 if (stoprepeat == 0)

@@ -458,7 +458,8 @@ goatcamera.SetActive(false);
 apnigoat.SetActive(false);
 apnicow.SetActive(true);
 cowcamera.SetActive(true);
-       StartCoroutine(cowsound ());
+       // This object is off now, so the call runs on the joystick, whose object stays active.
+       joystick.StartCoroutine(cowsound ());
 
     }
 

@@ -143,8 +143,9 @@ public class LevelController : MonoBehaviour
                     // From level 2 on, the selected truck's trailercube is hidden, apparently to
                     // make room for the animal load.
                     trailercube.SetActive(false);
-                    // The standalone cow is hidden and the cow already in the truck is shown, so
-                    // the scene has only one cow.
+                    // The standalone cow and its camera are hidden and the cow already in the
+                    // truck is shown, so the scene has only one cow.
+                    cowcamera.SetActive(false);
                     apnicow.SetActive(false);
                     truckcow.SetActive(true);
                     truckcamera.SetActive(true);
@@ -164,6 +165,7 @@ public class LevelController : MonoBehaviour
                     joystick.enabled = false;
                     joystickback.enabled = false;
                     trailercube_1_.SetActive(false);
+                    cowcamera.SetActive(false);
                     apnicow.SetActive(false);
                     truckcow_1_.SetActive(true);
                     truckcamera_1_.SetActive(true);
@@ -182,6 +184,7 @@ public class LevelController : MonoBehaviour
                     joystick.enabled = false;
                     joystickback.enabled = false;
                     trailercube_2_.SetActive(false);
+                    cowcamera.SetActive(false);
                     apnicow.SetActive(false);
                     truckcow_2_.SetActive(true);
                     truckcamera_2_.SetActive(true);

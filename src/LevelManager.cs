@@ -91,8 +91,8 @@ public class LevelManager : MonoBehaviour {
             // Only one cargo child is switched on; the rest keep their prefab state.
             jeep.SetActive(true);
             // Levels 3 to 12 use levels[n-1] and Pos(n-1), e.g. level 5 uses levels[4], Pos4 and
-            // crates; level 1 uses index 12, 13 uses 0, 14 uses 13, 2 and 15 use 14, so levels
-            // needs 15 entries.
+            // crates; level 1 uses index 12, 13 uses 0, 14 uses 13, 2 uses 14 and 15 uses 1 with
+            // Poslevel15, so levels needs 15 entries.
             levels[12].SetActive(true);
             player.transform.position = Pos12.transform.position;
             player.transform.rotation = Pos12.transform.rotation;
@@ -204,9 +204,9 @@ public class LevelManager : MonoBehaviour {
         }
         if (LevelsController.LevelNo == 15 && changePosition)
         {
-            levels[14].SetActive(true);
-            player.transform.position = Pos14.transform.position;
-            player.transform.rotation = Pos14.transform.rotation;
+            levels[1].SetActive(true);
+            player.transform.position = Poslevel15.transform.position;
+            player.transform.rotation = Poslevel15.transform.rotation;
             stonebags.SetActive(true);
             changePosition = false;
         }

@@ -261,7 +261,8 @@ public class Truck_CPoint_False : MonoBehaviour
 			truckcamera.SetActive(true);
 			truck.GetComponent<Rigidbody>().isKinematic = false;
 			trailer.GetComponent<Rigidbody>().isKinematic = false;
-
+			truck.GetComponent<RCCCarControllerV2>().maxEngineSoundVolume = 1;
+			truckfox.SetActive(true);
 		}
 		else if (MenuController.truckselection == 2)
 		{
@@ -284,18 +285,17 @@ public class Truck_CPoint_False : MonoBehaviour
 
 
 
-		truck.GetComponent<RCCCarControllerV2>().maxEngineSoundVolume = 1;
 		dropping_9_1.SetActive(true);
 		this.gameObject.SetActive(false);
 		truckcontrol.SetActive(true);
 		apnifox.SetActive(false);
 		foxcamera.SetActive(false);
-		truckfox.SetActive(true);
-		// The joystick is hidden because truckcontrol now handles driving.
+		// The joystick is hidden because truckcontrol now handles driving. Its object stays
+		// active, so the call runs on it now that this object is off.
 		joysktick.enabled = false;
 		joystickback.enabled = false;
 		dropping_9_1.SetActive(true);
-		StartCoroutine(foxsound());
+		joysktick.StartCoroutine(foxsound());
 	}
 	IEnumerator activecheck_10_goat()
 	{
@@ -332,7 +332,7 @@ public class Truck_CPoint_False : MonoBehaviour
 		goatcamera.SetActive(false);
 		joysktick.enabled = false;
 		joystickback.enabled = false;
-		StartCoroutine(goatsound());
+		joysktick.StartCoroutine(goatsound());
 	}
 
 	IEnumerator  activecheck_10_truck()

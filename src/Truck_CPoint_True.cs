@@ -74,7 +74,8 @@ public class Truck_CPoint_True : MonoBehaviour {
 		// follows.
 		truckcontrol.SetActive (false);
 		// Deactivating this checkpoint object keeps later trigger entries from starting the
-		// handover again.
+		// handover again. It would also stop the animal calls, so they run on the joystick,
+		// which stays active.
 		gameObject.SetActive (false);
 		// Only levelcheck values 1, 3, 5, 7, 9 and 10 hand over to an animal. For any other value,
 		// truck control and this checkpoint are still switched off, but no animal, camera or
@@ -95,7 +96,7 @@ public class Truck_CPoint_True : MonoBehaviour {
 				truckcamera.SetActive (false);
 				usercow.SetActive (true);
 				cowcamera.SetActive (true);
-				StartCoroutine (cowsound ());
+				joysktick.StartCoroutine (cowsound ());
 				// The joystick image and its background are enabled together. The animal branches
 				// need both, since the truck had neither shown.
 				joysktick.enabled = true;
@@ -111,7 +112,7 @@ public class Truck_CPoint_True : MonoBehaviour {
 				truckcamera_1_.SetActive (false);
 				usercow.SetActive (true);
 				cowcamera.SetActive (true);
-				StartCoroutine (cowsound ());
+				joysktick.StartCoroutine (cowsound ());
 				joysktick.enabled = true;
 				joystickback.enabled = true;
 				truck_1_.GetComponent<RCCCarControllerV2> ().maxEngineSoundVolume = 0;
@@ -123,7 +124,7 @@ public class Truck_CPoint_True : MonoBehaviour {
 				truckcamera_2_.SetActive (false);
 				usercow.SetActive (true);
 				cowcamera.SetActive (true);
-				StartCoroutine (cowsound ());
+				joysktick.StartCoroutine (cowsound ());
 				joysktick.enabled = true;
 				joystickback.enabled = true;
 				truck_2_.GetComponent<RCCCarControllerV2> ().maxEngineSoundVolume = 0;
@@ -139,7 +140,7 @@ public class Truck_CPoint_True : MonoBehaviour {
 				joystickback.enabled = true;
 				userele.SetActive (true);
 				elecamera.SetActive (true);
-				StartCoroutine (elesound ());
+				joysktick.StartCoroutine (elesound ());
 				truck.GetComponent<RCCCarControllerV2> ().maxEngineSoundVolume = 0;
 			} else if (MenuController.truckselection == 2) {
 				trailercube_1_.SetActive (true);
@@ -151,7 +152,7 @@ public class Truck_CPoint_True : MonoBehaviour {
 				joystickback.enabled = true;
 				userele.SetActive (true);
 				elecamera.SetActive (true);
-				StartCoroutine (elesound ());
+				joysktick.StartCoroutine (elesound ());
 				truck_1_.GetComponent<RCCCarControllerV2> ().maxEngineSoundVolume = 0;
 			} else if (MenuController.truckselection == 3) {
 				trailercube_2_.SetActive (true);
@@ -163,7 +164,7 @@ public class Truck_CPoint_True : MonoBehaviour {
 				joystickback.enabled = true;
 				userele.SetActive (true);
 				elecamera.SetActive (true);
-				StartCoroutine (elesound ());
+				joysktick.StartCoroutine (elesound ());
 				truck_2_.GetComponent<RCCCarControllerV2> ().maxEngineSoundVolume = 0;
 			}
 		} else if (LevelController.levelcheck == 5) {
@@ -177,7 +178,7 @@ public class Truck_CPoint_True : MonoBehaviour {
 				joystickback.enabled = true;
 				userboar.SetActive (true);
 				boarcamera.SetActive (true);
-				StartCoroutine (boarsound ());
+				joysktick.StartCoroutine (boarsound ());
 				truck.GetComponent<RCCCarControllerV2> ().maxEngineSoundVolume = 0;
 			} else if (MenuController.truckselection == 2) {
 				trailercube_1_.SetActive (true);
@@ -189,7 +190,7 @@ public class Truck_CPoint_True : MonoBehaviour {
 				joystickback.enabled = true;
 				userboar.SetActive (true);
 				boarcamera.SetActive (true);
-				StartCoroutine (boarsound ());
+				joysktick.StartCoroutine (boarsound ());
 				truck_1_.GetComponent<RCCCarControllerV2> ().maxEngineSoundVolume = 0;
 			} else if (MenuController.truckselection == 3) {
 				trailercube_2_.SetActive (true);
@@ -201,7 +202,7 @@ public class Truck_CPoint_True : MonoBehaviour {
 				joystickback.enabled = true;
 				userboar.SetActive (true);
 				boarcamera.SetActive (true);
-				StartCoroutine (boarsound ());
+				joysktick.StartCoroutine (boarsound ());
 				truck_2_.GetComponent<RCCCarControllerV2> ().maxEngineSoundVolume = 0;
 			}
 		} else if (LevelController.levelcheck == 7) {
@@ -215,7 +216,7 @@ public class Truck_CPoint_True : MonoBehaviour {
 				joystickback.enabled = true;
 				userlion.SetActive (true);
 				lioncamera.SetActive (true);
-				StartCoroutine (lionsound ());
+				joysktick.StartCoroutine (lionsound ());
 				truck.GetComponent<RCCCarControllerV2> ().maxEngineSoundVolume = 0;
 			} else if (MenuController.truckselection == 2) {
 				trailercube_1_.SetActive (true);
@@ -227,7 +228,7 @@ public class Truck_CPoint_True : MonoBehaviour {
 				joystickback.enabled = true;
 				userlion.SetActive (true);
 				lioncamera.SetActive (true);
-				StartCoroutine (lionsound ());
+				joysktick.StartCoroutine (lionsound ());
 				truck_1_.GetComponent<RCCCarControllerV2> ().maxEngineSoundVolume = 0;
 			} else if (MenuController.truckselection == 3) {
 				trailercube_2_.SetActive (true);
@@ -239,7 +240,7 @@ public class Truck_CPoint_True : MonoBehaviour {
 				joystickback.enabled = true;
 				userlion.SetActive (true);
 				lioncamera.SetActive (true);
-				StartCoroutine (lionsound ());
+				joysktick.StartCoroutine (lionsound ());
 				truck_2_.GetComponent<RCCCarControllerV2> ().maxEngineSoundVolume = 0;
 			}
 		} else if (LevelController.levelcheck == 9) {
@@ -255,7 +256,7 @@ public class Truck_CPoint_True : MonoBehaviour {
 				ele2camera.SetActive (true);
 				// Level 9 switches to the second elephant (userele2, ele2camera) but reuses the
 				// same elephant call as level 3.
-				StartCoroutine (elesound ());
+				joysktick.StartCoroutine (elesound ());
 				truck.GetComponent<RCCCarControllerV2> ().maxEngineSoundVolume = 0;
 			} else if (MenuController.truckselection == 2) {
 				trailercube_1_.SetActive (true);
@@ -267,7 +268,7 @@ public class Truck_CPoint_True : MonoBehaviour {
 				joystickback.enabled = true;
 				userele2.SetActive (true);
 				ele2camera.SetActive (true);
-				StartCoroutine (elesound ());
+				joysktick.StartCoroutine (elesound ());
 				truck_1_.GetComponent<RCCCarControllerV2> ().maxEngineSoundVolume = 0;
 			} else if (MenuController.truckselection == 3) {
 				trailercube_2_.SetActive (true);
@@ -279,7 +280,7 @@ public class Truck_CPoint_True : MonoBehaviour {
 				joystickback.enabled = true;
 				userele2.SetActive (true);
 				ele2camera.SetActive (true);
-				StartCoroutine (elesound ());
+				joysktick.StartCoroutine (elesound ());
 				truck_2_.GetComponent<RCCCarControllerV2> ().maxEngineSoundVolume = 0;
 			}
 		} else if (LevelController.levelcheck == 10) {
@@ -293,7 +294,7 @@ public class Truck_CPoint_True : MonoBehaviour {
 				joystickback.enabled = true;
 				usergoat.SetActive (true);
 				goatcamera.SetActive (true);
-				StartCoroutine (goatsound ());
+				joysktick.StartCoroutine (goatsound ());
 				truck.GetComponent<RCCCarControllerV2> ().maxEngineSoundVolume = 0;
 			} else if (MenuController.truckselection == 2) {
 				trailercube_1_.SetActive (true);
@@ -305,7 +306,7 @@ public class Truck_CPoint_True : MonoBehaviour {
 				joystickback.enabled = true;
 				usergoat.SetActive (true);
 				goatcamera.SetActive (true);
-				StartCoroutine (goatsound ());
+				joysktick.StartCoroutine (goatsound ());
 				truck_1_.GetComponent<RCCCarControllerV2> ().maxEngineSoundVolume = 0;
 			} else if (MenuController.truckselection == 3) {
 				trailercube_2_.SetActive (true);
@@ -317,7 +318,7 @@ public class Truck_CPoint_True : MonoBehaviour {
 				joystickback.enabled = true;
 				usergoat.SetActive (true);
 				goatcamera.SetActive (true);
-				StartCoroutine (goatsound ());
+				joysktick.StartCoroutine (goatsound ());
 				truck_2_.GetComponent<RCCCarControllerV2> ().maxEngineSoundVolume = 0;
 			}
 		}

@@ -329,6 +329,15 @@ public class Truck_Drop_Parking : MonoBehaviour
     }
 
     /// <summary>
+    /// A collider leaving the zone cancels the copies still waiting, so the handover needs 3
+    /// seconds of staying parked. Whatever is still inside starts new ones on the next step.
+    /// </summary>
+    void OnTriggerExit(Collider drop)
+    {
+        StopAllCoroutines();
+    }
+
+    /// <summary>
     /// Level 2 handover from truck to cow. Each branch below has the same shape. The physics bodies
     /// are frozen, the truck camera and animal-in-truck are swapped for the on-foot animal and its
     /// camera, the drop point is shown, and the engine is silenced.
@@ -336,7 +345,8 @@ public class Truck_Drop_Parking : MonoBehaviour
     IEnumerator activecheck_2()
     {
         // This wait is the dwell time. Because OnTriggerStay keeps starting copies, the first copy
-        // to finish does the handover, 3 seconds after first contact.
+        // to finish does the handover, 3 seconds after first contact unless the truck left the
+        // zone in between.
         yield return new WaitForSeconds(3);
         // If truckselection is not 1, 2 or 3, the wait elapses and nothing changes.
         if (MenuController.truckselection == 1)
@@ -353,7 +363,8 @@ public class Truck_Drop_Parking : MonoBehaviour
             // deactivated just above.
             usercowposition.transform.position = truckcowposition;
             // Deactivating this zone stops OnTriggerStay and Update on it. It also halts the other
-            // activecheck copies that are still waiting, so the handover does not repeat.
+            // activecheck copies that are still waiting, so the handover does not repeat. The
+            // animal calls run on the joystick, which stays active.
             gameObject.SetActive(false);
             animal_drop_point1.SetActive(true);
             cowcamera.SetActive(true);
@@ -363,7 +374,7 @@ public class Truck_Drop_Parking : MonoBehaviour
             truckcontrol.SetActive(false);
             joysktick.enabled = true;
             joystickback.enabled = true;
-            StartCoroutine(cowsound());
+            joysktick.StartCoroutine(cowsound());
             // The engine is silenced through the Realistic Car Controller volume limit rather than
             // by disabling the truck.
             truck.GetComponent<RCCCarControllerV2>().maxEngineSoundVolume = 0;
@@ -384,7 +395,7 @@ public class Truck_Drop_Parking : MonoBehaviour
             truckcontrol.SetActive(false);
             joysktick.enabled = true;
             joystickback.enabled = true;
-            StartCoroutine(cowsound());
+            joysktick.StartCoroutine(cowsound());
             truck_1_.GetComponent<RCCCarControllerV2>().maxEngineSoundVolume = 0;
         }
         else if (MenuController.truckselection == 3)
@@ -403,7 +414,7 @@ public class Truck_Drop_Parking : MonoBehaviour
             truckcontrol.SetActive(false);
             joysktick.enabled = true;
             joystickback.enabled = true;
-            StartCoroutine(cowsound());
+            joysktick.StartCoroutine(cowsound());
             truck_2_.GetComponent<RCCCarControllerV2>().maxEngineSoundVolume = 0;
         }
 
@@ -426,7 +437,7 @@ public class Truck_Drop_Parking : MonoBehaviour
             animal_drop_point2.SetActive(true);
             elecamera.SetActive(true);
             apnaele.SetActive(true);
-            StartCoroutine(elesound());
+            joysktick.StartCoroutine(elesound());
             truckcontrol.SetActive(false);
             joysktick.enabled = true;
             joystickback.enabled = true;
@@ -444,7 +455,7 @@ public class Truck_Drop_Parking : MonoBehaviour
             animal_drop_point2.SetActive(true);
             elecamera.SetActive(true);
             apnaele.SetActive(true);
-            StartCoroutine(elesound());
+            joysktick.StartCoroutine(elesound());
             truckcontrol.SetActive(false);
             joysktick.enabled = true;
             joystickback.enabled = true;
@@ -462,7 +473,7 @@ public class Truck_Drop_Parking : MonoBehaviour
             animal_drop_point2.SetActive(true);
             elecamera.SetActive(true);
             apnaele.SetActive(true);
-            StartCoroutine(elesound());
+            joysktick.StartCoroutine(elesound());
             truckcontrol.SetActive(false);
             joysktick.enabled = true;
             joystickback.enabled = true;
@@ -488,7 +499,7 @@ public class Truck_Drop_Parking : MonoBehaviour
             animal_drop_point3.SetActive(true);
             foxcamera.SetActive(true);
             apnafox.SetActive(true);
-            StartCoroutine(foxsound());
+            joysktick.StartCoroutine(foxsound());
             truckcontrol.SetActive(false);
             joysktick.enabled = true;
             joystickback.enabled = true;
@@ -507,7 +518,7 @@ public class Truck_Drop_Parking : MonoBehaviour
             animal_drop_point3.SetActive(true);
             foxcamera.SetActive(true);
             apnafox.SetActive(true);
-            StartCoroutine(foxsound());
+            joysktick.StartCoroutine(foxsound());
             truckcontrol.SetActive(false);
             joysktick.enabled = true;
             joystickback.enabled = true;
@@ -525,7 +536,7 @@ public class Truck_Drop_Parking : MonoBehaviour
             animal_drop_point3.SetActive(true);
             foxcamera.SetActive(true);
             apnafox.SetActive(true);
-            StartCoroutine(foxsound());
+            joysktick.StartCoroutine(foxsound());
             truckcontrol.SetActive(false);
             joysktick.enabled = true;
             joystickback.enabled = true;
@@ -553,7 +564,7 @@ public class Truck_Drop_Parking : MonoBehaviour
             animal_drop_point4.SetActive(true);
             bearcamera.SetActive(true);
             apnabear.SetActive(true);
-            StartCoroutine(bearsound());
+            joysktick.StartCoroutine(bearsound());
             truckcontrol.SetActive(false);
             joysktick.enabled = true;
             joystickback.enabled = true;
@@ -571,7 +582,7 @@ public class Truck_Drop_Parking : MonoBehaviour
             animal_drop_point4.SetActive(true);
             bearcamera.SetActive(true);
             apnabear.SetActive(true);
-            StartCoroutine(bearsound());
+            joysktick.StartCoroutine(bearsound());
             truckcontrol.SetActive(false);
             joysktick.enabled = true;
             joystickback.enabled = true;
@@ -589,7 +600,7 @@ public class Truck_Drop_Parking : MonoBehaviour
             animal_drop_point4.SetActive(true);
             bearcamera.SetActive(true);
             apnabear.SetActive(true);
-            StartCoroutine(bearsound());
+            joysktick.StartCoroutine(bearsound());
             truckcontrol.SetActive(false);
             joysktick.enabled = true;
             joystickback.enabled = true;
@@ -618,7 +629,7 @@ public class Truck_Drop_Parking : MonoBehaviour
             truckcontrol.SetActive(false);
             ele2camera.SetActive(true);
             apnaele2.SetActive(true);
-            StartCoroutine(elesound());
+            joysktick.StartCoroutine(elesound());
             joysktick.enabled = true;
             joystickback.enabled = true;
             animal_drop_point_5_1.SetActive(true);
@@ -636,7 +647,7 @@ public class Truck_Drop_Parking : MonoBehaviour
             truckcontrol.SetActive(false);
             ele2camera.SetActive(true);
             apnaele2.SetActive(true);
-            StartCoroutine(elesound());
+            joysktick.StartCoroutine(elesound());
             joysktick.enabled = true;
             joystickback.enabled = true;
             animal_drop_point_5_1.SetActive(true);
@@ -654,7 +665,7 @@ public class Truck_Drop_Parking : MonoBehaviour
             truckcontrol.SetActive(false);
             ele2camera.SetActive(true);
             apnaele2.SetActive(true);
-            StartCoroutine(elesound());
+            joysktick.StartCoroutine(elesound());
             joysktick.enabled = true;
             joystickback.enabled = true;
             animal_drop_point_5_1.SetActive(true);
@@ -684,7 +695,7 @@ public class Truck_Drop_Parking : MonoBehaviour
             animal_drop_point_5_2.SetActive(true);
             foxcamera.SetActive(true);
             apnafox.SetActive(true);
-            StartCoroutine(foxsound());
+            joysktick.StartCoroutine(foxsound());
             truckcontrol.SetActive(false);
             joysktick.enabled = true;
             joystickback.enabled = true;
@@ -703,7 +714,7 @@ public class Truck_Drop_Parking : MonoBehaviour
             animal_drop_point_5_2.SetActive(true);
             foxcamera.SetActive(true);
             apnafox.SetActive(true);
-            StartCoroutine(foxsound());
+            joysktick.StartCoroutine(foxsound());
             truckcontrol.SetActive(false);
             joysktick.enabled = true;
             joystickback.enabled = true;
@@ -721,7 +732,7 @@ public class Truck_Drop_Parking : MonoBehaviour
             animal_drop_point_5_2.SetActive(true);
             foxcamera.SetActive(true);
             apnafox.SetActive(true);
-            StartCoroutine(foxsound());
+            joysktick.StartCoroutine(foxsound());
             truckcontrol.SetActive(false);
             joysktick.enabled = true;
             joystickback.enabled = true;
@@ -747,7 +758,7 @@ public class Truck_Drop_Parking : MonoBehaviour
             animal_drop_point_6_1.SetActive(true);
             goatcamera.SetActive(true);
             apnigoat.SetActive(true);
-            StartCoroutine(goatsound());
+            joysktick.StartCoroutine(goatsound());
             truckcontrol.SetActive(false);
             joysktick.enabled = true;
             joystickback.enabled = true;
@@ -767,7 +778,7 @@ public class Truck_Drop_Parking : MonoBehaviour
             animal_drop_point_6_1.SetActive(true);
             goatcamera.SetActive(true);
             apnigoat.SetActive(true);
-            StartCoroutine(goatsound());
+            joysktick.StartCoroutine(goatsound());
             truckcontrol.SetActive(false);
             joysktick.enabled = true;
             joystickback.enabled = true;
@@ -785,7 +796,7 @@ public class Truck_Drop_Parking : MonoBehaviour
             animal_drop_point_6_1.SetActive(true);
             goatcamera.SetActive(true);
             apnigoat.SetActive(true);
-            StartCoroutine(goatsound());
+            joysktick.StartCoroutine(goatsound());
             truckcontrol.SetActive(false);
             joysktick.enabled = true;
             joystickback.enabled = true;
@@ -812,7 +823,7 @@ public class Truck_Drop_Parking : MonoBehaviour
             animal_drop_point_6_2.SetActive(true);
             cowcamera.SetActive(true);
             usercow.SetActive(true);
-            StartCoroutine(cowsound());
+            joysktick.StartCoroutine(cowsound());
             truckcontrol.SetActive(false);
             joysktick.enabled = true;
             joystickback.enabled = true;
@@ -833,7 +844,7 @@ public class Truck_Drop_Parking : MonoBehaviour
             animal_drop_point_6_2.SetActive(true);
             cowcamera.SetActive(true);
             usercow.SetActive(true);
-            StartCoroutine(cowsound());
+            joysktick.StartCoroutine(cowsound());
             truckcontrol.SetActive(false);
             joysktick.enabled = true;
             joystickback.enabled = true;
@@ -851,7 +862,7 @@ public class Truck_Drop_Parking : MonoBehaviour
             animal_drop_point_6_2.SetActive(true);
             cowcamera.SetActive(true);
             usercow.SetActive(true);
-            StartCoroutine(cowsound());
+            joysktick.StartCoroutine(cowsound());
             truckcontrol.SetActive(false);
             joysktick.enabled = true;
             joystickback.enabled = true;

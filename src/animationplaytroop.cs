@@ -4,15 +4,16 @@ public class animationplaytroop : MonoBehaviour {
 
 	// Use this for initialization
 	void Start () {
-        // Inactive objects get no Update calls, so the check below never re-enables this object.
-        this.gameObject.SetActive(false);
+        // Only the renderer is hidden: an inactive object would get no Update calls, and the check
+        // below would never show it again.
+        this.gameObject.GetComponent<Renderer>().enabled = false;
 	}
 	
 	// Update is called once per frame
 	void Update () {
         if(truck_notifier.detected)
         {
-            this.gameObject.SetActive(true);
+            this.gameObject.GetComponent<Renderer>().enabled = true;
         }
 	}
 }

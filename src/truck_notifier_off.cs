@@ -29,18 +29,21 @@ public class truck_notifier_off : MonoBehaviour
         if(detected)
         {
             // Counts scaled time from the moment of entry. Leaving the zone neither stops nor
-            // resets the countdown.
+            // resets the countdown, and the panel is shown once it ends, whether or not the truck
+            // is still in the zone.
             timer -= Time.deltaTime;
-            if(timer<=0f)
+            if(timer<=0f && once)
             {
                 complt = true;
-
+                once = false;
+                OnTriggerStay();
             }
         }
     }
     /// <summary>
-    /// Fires on each physics step for any overlapping collider, not just the player. Setting
-    /// timeScale to 0 freezes physics and the timer until another scene sets it back.
+    /// Fires on each physics step for any overlapping collider, not just the player, and Update
+    /// calls it once when the countdown ends. Setting timeScale to 0 freezes physics and the timer
+    /// until another scene sets it back.
     /// </summary>
     public void OnTriggerStay()
     {

@@ -140,9 +140,14 @@ namespace UnityEngine
             Send(trigger, "OnTriggerEnter", c, false);
         }
 
+        // What is inside the trigger leaves it: OnTriggerExit for each.
         public static void Leave(GameObject trigger)
         {
-            contacts.RemoveAll(c => c.Item1 == trigger);
+            foreach (Tuple<GameObject, Collider> c in contacts.FindAll(c => c.Item1 == trigger))
+            {
+                contacts.Remove(c);
+                Send(trigger, "OnTriggerExit", c.Item2, false);
+            }
         }
 
         public static void Hit(GameObject target, GameObject other)
@@ -161,6 +166,11 @@ namespace UnityEngine
             coroutines.Add(c);
             Step(c);
             return c;
+        }
+
+        internal static void StopCoroutines(MonoBehaviour owner)
+        {
+            coroutines.RemoveAll(c => c.owner == owner);
         }
 
         // Runs a coroutine to its next yield; WaitForSeconds counts scaled time, anything else a frame.

@@ -2,7 +2,7 @@
 // members the game's scripts call.
 namespace UnityEngine.UI
 {
-    public class Image : Behaviour
+    public class Image : MonoBehaviour
     {
     }
 

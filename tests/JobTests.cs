@@ -146,6 +146,10 @@ public class JobTests : Play
         Assert.True(Obj("joystick").GetComponent<Image>().enabled);
         Do("axis Vertical 1", "wait 1", "axis Vertical 0");
         Assert.Equal("(0.00, 0.00, 4.00)", Obj("apnicow").transform.position.ToString());
+        Obj("apnicow").transform.rotation = Quaternion.Euler(-5, 0, 0);
+        Do("wait 3");
+        Assert.Equal(355, Obj("apnicow").transform.eulerAngles.x, 1);
+        Assert.True(Said("sound cow plays"));
         Do("enter truckanimalcheckpoint UserCow");
         Assert.Equal(2, PlayerPrefs.GetFloat("L2"));
         Assert.True(Said("ad: Unity Ads video shown"));
@@ -158,10 +162,15 @@ public class JobTests : Play
     public void Job09_DropTheCowAndCompleteLevel2()
     {
         OpenLevel(2, 1);
+        Do("enter Truck_Drop_Parking Player", "wait 1", "leave Truck_Drop_Parking", "wait 3");
+        Assert.True(On("Truck_Drop_Parking") && On("truckcow"));
         Do("enter Truck_Drop_Parking Player", "wait 3.1");
         Assert.False(On("Truck_Drop_Parking") || On("truckcow") || On("truckcamera"));
         Assert.True(On("apnicow") && On("cowcamera") && On("animal_drop_point1"));
         Assert.Equal(Obj("truckcow").transform.position.ToString(), Obj("apnicow").transform.position.ToString());
+        Engine.reports.Clear();
+        Do("wait 6");
+        Assert.True(Said("sound cow plays"));
         Do("enter animal_drop_point1 UserCow");
         Assert.Equal(3, PlayerPrefs.GetFloat("L3"));
         Assert.True(On("rate_us_panel"));
@@ -269,9 +278,11 @@ public class JobTests : Play
         PlayerPrefs.SetInt("T", 1);
         LevelsController.LevelNo = 3;
         Host.Open("mountain");
-        Do("enter finish_zone Player");
+        Assert.False(Obj("troop").GetComponent<Renderer>().enabled);
+        Do("enter finish_zone Player", "leave finish_zone");
         Assert.Equal(1, PlayerPrefs.GetInt("Level4"));
         Assert.False(Obj("finish_zone").GetComponent<MeshRenderer>().enabled);
+        Assert.True(On("troop") && Obj("troop").GetComponent<Renderer>().enabled);
         Do("enter T1 finish_point");
         Assert.False(On("greenBox"));
         Do("wait 2.9");

@@ -141,7 +141,7 @@ public class RuleTests : Play
         Board("truckanimalcheckpoint_1_", "Userele2");
         Board("truckanimalcheckpoint_1_", "Userboar");
         Board("truckanimalcheckpoint_1_", "Userfox");
-        Assert.True(On("truckfox_1_") && On("dropping_9_1"));
+        Assert.True(On("truckfox_1_") && On("dropping_9_1") && !On("truckfox"));
         Assert.Equal(1, Obj("truck_1_").GetComponent<RCCCarControllerV2>().maxEngineSoundVolume);
         Park("dropping_9_1");
         Assert.False(On("truckele_1_"));
@@ -169,6 +169,8 @@ public class RuleTests : Play
         Assert.Equal(Obj("truckgoat_1_").transform.position.ToString(), Obj("apnigoat").transform.position.ToString());
         Board("animal_drop_point_6_1", "Usergoat");
         Assert.True(On("apnicow") && On("truckanimalcheckpoint_1_") && !On("apnigoat"));
+        Do("wait 6");
+        Assert.True(Said("sound cow plays"));
         Board("truckanimalcheckpoint_1_", "UserCow");
         Assert.True(On("truckcow_1_") && On("dropping_10_2"));
         Park("dropping_10_2");
@@ -302,7 +304,7 @@ public class RuleTests : Play
     [InlineData(12, 11, "Pos11", "stonebags")]
     [InlineData(13, 0, "Pos1", "tank")]
     [InlineData(14, 13, "Pos13", "tank")]
-    [InlineData(15, 14, "Pos14", "stonebags")]
+    [InlineData(15, 1, "Poslevel15", "stonebags")]
     public void LevelManagerShowsTheLevelsRootMarkerAndCargo(int level, int root, string marker, string cargo)
     {
         PlayerPrefs.SetInt("T", 1);
