@@ -32,10 +32,9 @@ public class truck_notifier_off : MonoBehaviour
             // resets the countdown, and the panel is shown once it ends, whether or not the truck
             // is still in the zone.
             timer -= Time.deltaTime;
-            if(timer<=0f && once)
+            if(timer<=0f && !complt)
             {
                 complt = true;
-                once = false;
                 OnTriggerStay();
             }
         }
