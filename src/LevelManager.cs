@@ -27,7 +27,6 @@ public class LevelManager : MonoBehaviour {
         // T1.
         if (PlayerPrefs.GetInt("T") == 1)
         {
-            player = player;
             player.SetActive(true);
         }
         else if(PlayerPrefs.GetInt("T") == 2)
